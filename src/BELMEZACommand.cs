@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 
 namespace BELMEZA
 {
@@ -49,7 +48,7 @@ namespace BELMEZA
     /// </summary>
     public enum CONFIG_TYPE
     {
-        DEFAULT,
+        DEFAULTS,
         CURRENT
     }
 
