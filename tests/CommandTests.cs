@@ -75,6 +75,28 @@ public class CommandTests
     }
 
     [Fact]
+    public void SettingsReply_EnumsReadAsNumbers_ParseBackToSameMembers()
+    {
+        Command_Lock lockCommand = new Command_Lock();
+        lockCommand.KillPwd = ENUM_ACCESS_PERMISSIONS.ALWAYS_NOT_ACCESSIBLE;
+        lockCommand.EpcMem = ENUM_ACCESS_PERMISSIONS.SECURED_ACCESSIBLE;
+        lockCommand.UserMem = ENUM_ACCESS_PERMISSIONS.ACCESSIBLE;
+        Command_Lock lockBack = RoundTrip(lockCommand);
+        Assert.Equal(ENUM_ACCESS_PERMISSIONS.ALWAYS_NOT_ACCESSIBLE, lockBack.KillPwd);
+        Assert.Equal(ENUM_ACCESS_PERMISSIONS.SECURED_ACCESSIBLE, lockBack.EpcMem);
+        Assert.Equal(ENUM_ACCESS_PERMISSIONS.ACCESSIBLE, lockBack.UserMem);
+
+        Command_SetQueryParams query = new Command_SetQueryParams();
+        query.QuerySelect = ENUM_SL_FLAG.SL_FLAG_ASSERTED;
+        query.QuerySession = ENUM_SESSION.SESSION_S2;
+        query.QueryTarget = ENUM_STATE.AB_FLIP;
+        Command_SetQueryParams queryBack = RoundTrip(query);
+        Assert.Equal(ENUM_SL_FLAG.SL_FLAG_ASSERTED, queryBack.QuerySelect);
+        Assert.Equal(ENUM_SESSION.SESSION_S2, queryBack.QuerySession);
+        Assert.Equal(ENUM_STATE.AB_FLIP, queryBack.QueryTarget);
+    }
+
+    [Fact]
     public void CommandConfig_AsksForCurrentOrDefaults_AndRefusesNonConfig()
     {
         Assert.Equal("setuniquereport .noexec",
