@@ -62,7 +62,7 @@ namespace BELMEZA
         /// Returns the text after the first ':' of the field called name, trimmed, or null when no
         /// field has that name. "Level:80" gives "80" for "Level".
         /// </summary>
-        public static string GetNodeValue1(string[] fields, string name)
+        public static string GetFieldValue(string[] fields, string name)
         {
             foreach (string field in fields)
             {

@@ -29,7 +29,7 @@ namespace BELMEZA
 
             Notification_BatchModeEvent notification_BatchModeEvent = new Notification_BatchModeEvent();
 
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "Repeat");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "Repeat");
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_BatchModeEvent.Repeat = (int)ASCIIUtil.ParseValueTypeFromString(nodeValue, "int");
 

@@ -30,11 +30,11 @@ namespace BELMEZA
             string[] msgParams = (str.Split(','));
             Notification_BatteryEvent notification_BatteryEvent = new Notification_BatteryEvent();
 
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "Cause");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "Cause");
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_BatteryEvent.Cause = nodeValue;
 
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "Level");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "Level");
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_BatteryEvent.Level = (int)ASCIIUtil.ParseValueTypeFromString(nodeValue, "int");
             
@@ -42,7 +42,7 @@ namespace BELMEZA
             // false, and if it is present its value is parsed as a bool.
             if (ASCIIUtil.IsNodePresent(msgParams, "Charging"))
             {
-                nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "Charging");
+                nodeValue = ASCIIUtil.GetFieldValue(msgParams, "Charging");
                 notification_BatteryEvent.Charging = (bool)ASCIIUtil.ParseValueTypeFromString(nodeValue, "bool");
             }
             else

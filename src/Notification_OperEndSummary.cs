@@ -1,7 +1,7 @@
 /*
  * Parses the end-of-operation summary notification into a total time, a tag count and a round
  * count. The text is split at commas and each total is looked up by name with
- * ASCIIUtil.GetNodeValue1. A total that is missing or blank keeps its default of 0.
+ * ASCIIUtil.GetFieldValue. A total that is missing or blank keeps its default of 0.
  */
 using System;
 
@@ -31,15 +31,15 @@ namespace BELMEZA
             string[] msgParams = (str.Split(','));
             Notification_OperEndSummary notification_OperEndSummary = new Notification_OperEndSummary();
 
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "TotalTimeuS");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "TotalTimeuS");
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_OperEndSummary.TotalTimeuS = (Int64)ASCIIUtil.ParseValueTypeFromString(nodeValue, "long");
 
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "TotalTags");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "TotalTags");
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_OperEndSummary.TotalTags = (Int32)ASCIIUtil.ParseValueTypeFromString(nodeValue, "int");
 
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "TotalRounds");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "TotalRounds");
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_OperEndSummary.TotalRounds = (Int32)ASCIIUtil.ParseValueTypeFromString(nodeValue, "int");
 

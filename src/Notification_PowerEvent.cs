@@ -1,6 +1,6 @@
 /*
  * Parses a power notification into a cause text and three integers: Voltage, Current and Power.
- * The text is cut at commas and each value is looked up by name with ASCIIUtil.GetNodeValue1.
+ * The text is cut at commas and each value is looked up by name with ASCIIUtil.GetFieldValue.
  * Values are stored as reported, with no unit conversion and no check of how they relate to one
  * another.
  */
@@ -32,19 +32,19 @@ namespace BELMEZA
 
             // Cause stays null when absent, and each of the three numbers stays 0 when its
             // parameter is missing or blank.
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "Cause");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "Cause");
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_PowerEvent.Cause = nodeValue;
 
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "Voltage");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "Voltage");
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_PowerEvent.Voltage = (int)ASCIIUtil.ParseValueTypeFromString(nodeValue, "int");
 
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "Current");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "Current");
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_PowerEvent.Current = (int)ASCIIUtil.ParseValueTypeFromString(nodeValue, "int");
 
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "Power");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "Power");
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_PowerEvent.Power = (int)ASCIIUtil.ParseValueTypeFromString(nodeValue, "int");
 

@@ -30,15 +30,15 @@ namespace BELMEZA
 
             Notification_TemperatureEvent notification_TemperatureEvent = new Notification_TemperatureEvent();
 
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "Cause");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "Cause");
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_TemperatureEvent.Cause = nodeValue;
 
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "AmbTemp");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "AmbTemp");
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_TemperatureEvent.AmbTemp = (int)ASCIIUtil.ParseValueTypeFromString(nodeValue, "int");
 
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "PATemp");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "PATemp");
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_TemperatureEvent.PATemp = (int)ASCIIUtil.ParseValueTypeFromString(nodeValue, "int");
 

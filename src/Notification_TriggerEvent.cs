@@ -26,7 +26,7 @@ namespace BELMEZA
 
             Notification_TriggerEvent notification_TriggerEvent = new Notification_TriggerEvent();
                         
-            nodeValue = ASCIIUtil.GetNodeValue1(msgParams, "TriggerValue");
+            nodeValue = ASCIIUtil.GetFieldValue(msgParams, "TriggerValue");
             // Without the parameter, TriggerValue keeps the enum's default value.
             if (!ASCIIUtil.isNullOrBlank(nodeValue))
                 notification_TriggerEvent.TriggerValue = ENUMUtil.getEnum(nodeValue);

@@ -19,7 +19,7 @@ namespace BELMEZA
             string[] msgParams = str.Split(',');
             Response_Status response_Status = new Response_Status();
             response_Status.CommandName = msgParams[0].Substring(msgParams[0].IndexOf(':') + 1).Trim();
-            response_Status.Status = ASCIIUtil.GetNodeValue1(msgParams, "Status");
+            response_Status.Status = ASCIIUtil.GetFieldValue(msgParams, "Status");
             return response_Status;
         }
     }
