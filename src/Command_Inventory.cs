@@ -134,7 +134,6 @@ namespace BELMEZA
             // Each emitted flag is a space, a dot and the lower-cased name. For example, IncRSSI
             // set to true adds " .incrssi". When nothing is set the result is an empty string.
             StringBuilder sb = new StringBuilder();
-    		//parameterName1
             if(_paramPresentDict["IncFirstSeenTime"])
             {
                 // Both the Inc and Exc forms of the same detail can be true at once. Both are then
@@ -144,7 +143,6 @@ namespace BELMEZA
                     sb.Append(" " + (".IncFirstSeenTime").ToLower());
                 }
             }
-    		//parameterName2
             if(_paramPresentDict["ExcFirstSeenTime"])
             {
                 if (ExcFirstSeenTime)
@@ -152,7 +150,6 @@ namespace BELMEZA
                     sb.Append(" " + (".ExcFirstSeenTime").ToLower());
                 }
             }
-    		//parameterName3
             if(_paramPresentDict["IncLastSeenTime"])
             {
                 if (IncLastSeenTime)
@@ -160,7 +157,6 @@ namespace BELMEZA
                     sb.Append(" " + (".IncLastSeenTime").ToLower());
                 }
             }
-    		//parameterName4
             if(_paramPresentDict["ExcLastseenTime"])
             {
                 if (ExcLastseenTime)
@@ -168,7 +164,6 @@ namespace BELMEZA
                     sb.Append(" " + (".ExcLastseenTime").ToLower());
                 }
             }
-    		//parameterName5
             if(_paramPresentDict["IncPC"])
             {
                 if (IncPC)
@@ -176,7 +171,6 @@ namespace BELMEZA
                     sb.Append(" " + (".IncPC").ToLower());
                 }
             }
-    		//parameterName6
             if(_paramPresentDict["ExcPC"])
             {
                 if (ExcPC)
@@ -184,7 +178,6 @@ namespace BELMEZA
                     sb.Append(" " + (".ExcPC").ToLower());
                 }
             }
-    		//parameterName7
             if(_paramPresentDict["IncRSSI"])
             {
                 if (IncRSSI)
@@ -192,7 +185,6 @@ namespace BELMEZA
                     sb.Append(" " + (".IncRSSI").ToLower());
                 }
             }
-    		//parameterName8
             if(_paramPresentDict["ExcRSSI"])
             {
                 if (ExcRSSI)
@@ -200,7 +192,6 @@ namespace BELMEZA
                     sb.Append(" " + (".ExcRSSI").ToLower());
                 }
             }
-    		//parameterName9
             if(_paramPresentDict["IncPhase"])
             {
                 if (IncPhase)
@@ -208,7 +199,6 @@ namespace BELMEZA
                     sb.Append(" " + (".IncPhase").ToLower());
                 }
             }
-    		//parameterName10
             if(_paramPresentDict["ExcPhase"])
             {
                 if (ExcPhase)
@@ -216,7 +206,6 @@ namespace BELMEZA
                     sb.Append(" " + (".ExcPhase").ToLower());
                 }
             }
-    		//parameterName11
             if(_paramPresentDict["IncChannelIndex"])
             {
                 if (IncChannelIndex)
@@ -224,7 +213,6 @@ namespace BELMEZA
                     sb.Append(" " + (".IncChannelIndex").ToLower());
                 }
             }
-    		//parameterName12
             if(_paramPresentDict["ExcChannelIndex"])
             {
                 if (ExcChannelIndex)
@@ -232,7 +220,6 @@ namespace BELMEZA
                     sb.Append(" " + (".ExcChannelIndex").ToLower());
                 }
             }
-    		//parameterName13
             if(_paramPresentDict["IncTagSeenCount"])
             {
                 if (IncTagSeenCount)
@@ -240,7 +227,6 @@ namespace BELMEZA
                     sb.Append(" " + (".IncTagSeenCount").ToLower());
                 }
             }
-    		//parameterName14
             if(_paramPresentDict["ExcTagSeenCount"])
             {
                 if (ExcTagSeenCount)
@@ -261,7 +247,6 @@ namespace BELMEZA
         {
             //split out the class name section
             string[] arr = str.Split(',')[0].Split('.');            
-            //parameterName1
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -278,7 +263,6 @@ namespace BELMEZA
                 IncFirstSeenTime = false;
             }
              
-            //parameterName2
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -291,7 +275,6 @@ namespace BELMEZA
                 ExcFirstSeenTime = false;
             }
              
-            //parameterName3
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -304,7 +287,6 @@ namespace BELMEZA
                 IncLastSeenTime = false;
             }
              
-            //parameterName4
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -317,7 +299,6 @@ namespace BELMEZA
                 ExcLastseenTime = false;
             }
              
-            //parameterName5
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -330,7 +311,6 @@ namespace BELMEZA
                 IncPC = false;
             }
              
-            //parameterName6
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -343,7 +323,6 @@ namespace BELMEZA
                 ExcPC = false;
             }
              
-            //parameterName7
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -356,7 +335,6 @@ namespace BELMEZA
                 IncRSSI = false;
             }
              
-            //parameterName8
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -369,7 +347,6 @@ namespace BELMEZA
                 ExcRSSI = false;
             }
              
-            //parameterName9
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -382,7 +359,6 @@ namespace BELMEZA
                 IncPhase = false;
             }
              
-            //parameterName10
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -395,7 +371,6 @@ namespace BELMEZA
                 ExcPhase = false;
             }
              
-            //parameterName11
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -408,7 +383,6 @@ namespace BELMEZA
                 IncChannelIndex = false;
             }
              
-            //parameterName12
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -421,7 +395,6 @@ namespace BELMEZA
                 ExcChannelIndex = false;
             }
              
-            //parameterName13
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -434,7 +407,6 @@ namespace BELMEZA
                 IncTagSeenCount = false;
             }
              
-            //parameterName14
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -506,7 +478,6 @@ namespace BELMEZA
         {
             // With DoSelect set and Power set to 30, this produces " .doselect .power 30".
             StringBuilder sb = new StringBuilder();
-    		//parameterName1
             if(_paramPresentDict["DoSelect"])
             {
                 if (DoSelect)
@@ -514,7 +485,6 @@ namespace BELMEZA
                     sb.Append(" " + (".DoSelect").ToLower());
                 }
             }
-    		//parameterName2
             if(_paramPresentDict["NoSelect"])
             {
                 if (NoSelect)
@@ -522,7 +492,6 @@ namespace BELMEZA
                     sb.Append(" " + (".NoSelect").ToLower());
                 }
             }
-    		//parameterName3
             if(_paramPresentDict["EnableSummaryNotify"])
             {
                 if (EnableSummaryNotify)
@@ -530,7 +499,6 @@ namespace BELMEZA
                     sb.Append(" " + (".EnableSummaryNotify").ToLower());
                 }
             }
-    		//parameterName4
             if(_paramPresentDict["DisableSummaryNotify"])
             {
                 if (DisableSummaryNotify)
@@ -538,7 +506,6 @@ namespace BELMEZA
                     sb.Append(" " + (".DisableSummaryNotify").ToLower());
                 }
             }
-    		//parameterName5
             if(_paramPresentDict["Power"])
             {
                 // Power is the only option here that carries a value. Its name is followed by a
@@ -560,7 +527,6 @@ namespace BELMEZA
             string its_value = null;
             //split out the class name section
             string[] arr = str.Split(',')[0].Split('.');            
-            //parameterName1
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -573,7 +539,6 @@ namespace BELMEZA
                 DoSelect = false;
             }
              
-            //parameterName2
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -586,7 +551,6 @@ namespace BELMEZA
                 NoSelect = false;
             }
              
-            //parameterName3
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -599,7 +563,6 @@ namespace BELMEZA
                 EnableSummaryNotify = false;
             }
              
-            //parameterName4
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -612,7 +575,6 @@ namespace BELMEZA
                 DisableSummaryNotify = false;
             }
              
-            //parameterName5
             its_value = ASCIIUtil.GetNodeValue(arr, "Power");
             // A blank or missing power value leaves Power unset, so ToString will not emit it.
             if (!ASCIIUtil.isNullOrBlank(its_value))
@@ -676,12 +638,10 @@ namespace BELMEZA
         {
             //split out the class name section
             string[] arr = str.Split(',')[0].Split('.');
-            //parameterClassName2
             ReportConfig = new Param_ReportConfig();
             // Both configs are always created while parsing, even when the text holds none of
             // their options. A parsed command therefore never has null configs.
             ReportConfig.FromString(str);
-            //parameterClassName3
             AccessConfig = new Param_AccessConfig();
             // The whole string is passed through, not just arr. Each config does its own split on
             // the text before the first comma.

@@ -135,13 +135,11 @@ namespace BELMEZA
             {
                 sb.Append(AccessConfig.ToString().ToLower());
             }
-    		//parameterName1
             if(_paramPresentDict["Password"])
             {
                 sb.Append(" " + (".Password").ToLower() + " ");
                 sb.Append(Password);
             }
-    		//parameterName2
             if(_paramPresentDict["KillPwd"])
             {
                 sb.Append(" " + (".KillPwd").ToLower() + " ");
@@ -149,31 +147,26 @@ namespace BELMEZA
                 // parses them as an int.
                 sb.Append(ENUMUtil.GetDescription(KillPwd).ToLower());
             }
-    		//parameterName3
             if(_paramPresentDict["AccessPwd"])
             {
                 sb.Append(" " + (".AccessPwd").ToLower() + " ");
                 sb.Append(ENUMUtil.GetDescription(AccessPwd).ToLower());
             }
-    		//parameterName4
             if(_paramPresentDict["EpcMem"])
             {
                 sb.Append(" " + (".EpcMem").ToLower() + " ");
                 sb.Append(ENUMUtil.GetDescription(EpcMem).ToLower());
             }
-    		//parameterName5
             if(_paramPresentDict["TidMem"])
             {
                 sb.Append(" " + (".TidMem").ToLower() + " ");
                 sb.Append(ENUMUtil.GetDescription(TidMem).ToLower());
             }
-    		//parameterName6
             if(_paramPresentDict["UserMem"])
             {
                 sb.Append(" " + (".UserMem").ToLower() + " ");
                 sb.Append(ENUMUtil.GetDescription(UserMem).ToLower());
             }
-    		//parameterName7
             if(_paramPresentDict["CriteriaIndex"])
             {
                 sb.Append(" " + (".CriteriaIndex").ToLower() + " ");
@@ -191,20 +184,16 @@ namespace BELMEZA
             string its_value = null;
             //split out the class name section
             string[] arr = str.Split(',')[0].Split('.');            
-            //parameterClassName2
             ReportConfig = new Param_ReportConfig();
             ReportConfig.FromString(str);
-            //parameterClassName3
             AccessConfig = new Param_AccessConfig();
             AccessConfig.FromString(str);
-            //parameterName4
             its_value = ASCIIUtil.GetNodeValue(arr, "Password");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
                     Password = its_value;
             }
              
-            //parameterName5
             its_value = ASCIIUtil.GetNodeValue(arr, "KillPwd");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
@@ -216,7 +205,6 @@ namespace BELMEZA
                     KillPwd = ENUMUtil.GetEnumFromString<ENUM_ACCESS_PERMISSIONS>(val);
                     
             }
-            //parameterName6
             its_value = ASCIIUtil.GetNodeValue(arr, "AccessPwd");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
@@ -224,7 +212,6 @@ namespace BELMEZA
                     AccessPwd = ENUMUtil.GetEnumFromString<ENUM_ACCESS_PERMISSIONS>(val);
                     
             }
-            //parameterName7
             its_value = ASCIIUtil.GetNodeValue(arr, "EpcMem");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
@@ -232,7 +219,6 @@ namespace BELMEZA
                     EpcMem = ENUMUtil.GetEnumFromString<ENUM_ACCESS_PERMISSIONS>(val);
                     
             }
-            //parameterName8
             its_value = ASCIIUtil.GetNodeValue(arr, "TidMem");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
@@ -240,7 +226,6 @@ namespace BELMEZA
                     TidMem = ENUMUtil.GetEnumFromString<ENUM_ACCESS_PERMISSIONS>(val);
                     
             }
-            //parameterName9
             its_value = ASCIIUtil.GetNodeValue(arr, "UserMem");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
@@ -248,7 +233,6 @@ namespace BELMEZA
                     UserMem = ENUMUtil.GetEnumFromString<ENUM_ACCESS_PERMISSIONS>(val);
                     
             }
-            //parameterName10
             its_value = ASCIIUtil.GetNodeValue(arr, "CriteriaIndex");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {

@@ -79,14 +79,12 @@ namespace BELMEZA
             {
                 sb.Append(AccessConfig.ToString().ToLower());
             }
-    		//parameterName1
             if(_paramPresentDict["Password"])
             {
                 sb.Append(" " + (".Password").ToLower() + " ");
                 // The password is appended as is, without lowercasing, so its case is kept.
                 sb.Append(Password);
             }
-    		//parameterName2
             if(_paramPresentDict["Bank"])
             {
                 sb.Append(" " + (".Bank").ToLower() + " ");
@@ -94,19 +92,16 @@ namespace BELMEZA
                 // back to the enum.
                 sb.Append(ENUMUtil.GetDescription(Bank).ToLower());
             }
-    		//parameterName3
             if(_paramPresentDict["Offset"])
             {
                 sb.Append(" " + (".Offset").ToLower() + " ");
                 sb.Append(Offset);
             }
-    		//parameterName4
             if(_paramPresentDict["Length"])
             {
                 sb.Append(" " + (".Length").ToLower() + " ");
                 sb.Append(Length);
             }
-    		//parameterName5
             if(_paramPresentDict["CriteriaIndex"])
             {
                 sb.Append(" " + (".CriteriaIndex").ToLower() + " ");
@@ -126,20 +121,16 @@ namespace BELMEZA
             string its_value = null;
             //split out the class name section
             string[] arr = str.Split(',')[0].Split('.');            
-            //parameterClassName2
             ReportConfig = new Param_ReportConfig();
             ReportConfig.FromString(str);
-            //parameterClassName3
             AccessConfig = new Param_AccessConfig();
             AccessConfig.FromString(str);
-            //parameterName4
             its_value = ASCIIUtil.GetNodeValue(arr, "Password");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
                     Password = its_value;
             }
              
-            //parameterName5
             its_value = ASCIIUtil.GetNodeValue(arr, "Bank");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
@@ -149,21 +140,18 @@ namespace BELMEZA
                     Bank = ENUMUtil.GetEnumFromString<ENUM_MEMORY_BANK>(desc);
                     
             }
-            //parameterName6
             its_value = ASCIIUtil.GetNodeValue(arr, "Offset");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
                     Offset = (short)ASCIIUtil.ParseValueTypeFromString(its_value, "short", "");
             }
              
-            //parameterName7
             its_value = ASCIIUtil.GetNodeValue(arr, "Length");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
                     Length = (short)ASCIIUtil.ParseValueTypeFromString(its_value, "short", "");
             }
              
-            //parameterName8
             its_value = ASCIIUtil.GetNodeValue(arr, "CriteriaIndex");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {

@@ -82,25 +82,21 @@ namespace BELMEZA
             {
                 sb.Append(AccessConfig.ToString().ToLower());
             }
-    		//parameterName1
             if(_paramPresentDict["Password"])
             {
                 sb.Append(" " + (".Password").ToLower() + " ");
                 sb.Append(Password);
             }
-    		//parameterName2
             if(_paramPresentDict["Bank"])
             {
                 sb.Append(" " + (".Bank").ToLower() + " ");
                 sb.Append(ENUMUtil.GetDescription(Bank).ToLower());
             }
-    		//parameterName3
             if(_paramPresentDict["Offset"])
             {
                 sb.Append(" " + (".Offset").ToLower() + " ");
                 sb.Append(Offset);
             }
-    		//parameterName4
             if(_paramPresentDict["Data"])
             {
                 sb.Append(" " + (".Data").ToLower() + " ");
@@ -108,7 +104,6 @@ namespace BELMEZA
                 // using the same "byteArray" and "Hex" arguments.
                 sb.Append(ASCIIUtil.ConvertArrayToString(Data, "byteArray", "Hex"));
             }
-    		//parameterName5
             if(_paramPresentDict["DoBlockWrite"])
             {
                 // DoBlockWrite is emitted only when true, as a bare flag with no value.
@@ -117,7 +112,6 @@ namespace BELMEZA
                     sb.Append(" " + (".DoBlockWrite").ToLower());
                 }
             }
-    		//parameterName6
             if(_paramPresentDict["CriteriaIndex"])
             {
                 sb.Append(" " + (".CriteriaIndex").ToLower() + " ");
@@ -135,20 +129,16 @@ namespace BELMEZA
             string its_value = null;
             //split out the class name section
             string[] arr = str.Split(',')[0].Split('.');            
-            //parameterClassName2
             ReportConfig = new Param_ReportConfig();
             ReportConfig.FromString(str);
-            //parameterClassName3
             AccessConfig = new Param_AccessConfig();
             AccessConfig.FromString(str);
-            //parameterName4
             its_value = ASCIIUtil.GetNodeValue(arr, "Password");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
                     Password = its_value;
             }
              
-            //parameterName5
             its_value = ASCIIUtil.GetNodeValue(arr, "Bank");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
@@ -156,14 +146,12 @@ namespace BELMEZA
                     Bank = ENUMUtil.GetEnumFromString<ENUM_MEMORY_BANK>(desc);
                     
             }
-            //parameterName6
             its_value = ASCIIUtil.GetNodeValue(arr, "Offset");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
                     Offset = (short)ASCIIUtil.ParseValueTypeFromString(its_value, "short", "");
             }
              
-            //parameterName7
             its_value = ASCIIUtil.GetNodeValue(arr, "Data");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
@@ -172,7 +160,6 @@ namespace BELMEZA
                     Data = (byte[])ASCIIUtil.ParseArrayFromString(its_value, "byteArray", "Hex");
             }
              
-            //parameterName8
             // If this was an array of 1 or 0 element and we cannot find this node, then trying to de-serialize it a simple 'false' as no valid indication was available.
             // If this was an array of 2 elements and we cannot find this node, then it is simply presence of this property is deciding de-serialized bool value without a valid indication.
             // Typically we are relying on the fact that the ToString() function will not emit the boolean property if its false. The default value is false anyway.
@@ -186,7 +173,6 @@ namespace BELMEZA
                 DoBlockWrite = false;
             }
              
-            //parameterName9
             its_value = ASCIIUtil.GetNodeValue(arr, "CriteriaIndex");
             if (!ASCIIUtil.isNullOrBlank(its_value))
             {
