@@ -52,10 +52,6 @@ namespace BELMEZA
 
         public override void FromString(String str)
         {
-	        
-	        // Unused here. The criteria are found by GetNodes on the full string instead.
-	        String[] nodes = str.Split(new Char[]{','})[0].Split(new Char[]{'.'});
-
             // Expected to return the command name as element 0, followed by one string per
             // criterion. Any criteria already held are replaced only when at least one is found.
             String[] reqStrings = ASCIIUtil.GetNodes(str, "Accesscriteria");

@@ -78,9 +78,6 @@ namespace BELMEZA
         /// <param name="str"></param>
         public override void FromString(string str)
         {
-			string[] nodes= str.Split(',');
-			string[] tokens= nodes[0].Split('.');
-
 			const string selectRecordStr= "SelectRecord";
 			//'SelectRecord' nodeValues are parsed into an array of strings
 			string[] selectRecordNodes= ASCIIUtil.GetNodes(str, selectRecordStr);
