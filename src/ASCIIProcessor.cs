@@ -16,7 +16,7 @@ namespace BELMEZA
             if (cmd == null) throw new Exception("Command argument cannot be null");
 
             // The whole text is lowercased, including any parameter values such as a password.
-            return cmd.ToString().ToLower(); ;
+            return cmd.ToString().ToLower();
         }
 
         public static string getCommandConfig(COMMAND_TYPE cmdType, CONFIG_TYPE configType)
@@ -24,11 +24,11 @@ namespace BELMEZA
             if (COMMAND_TYPE.NON_CONFIG == cmdType)
                 throw new Exception("COMMAND_TYPE.NON_CONFIG is not allowed for this call");
 
-            string TempString = cmdType.ToString();
+            string typeName = cmdType.ToString();
             StringBuilder sb = new StringBuilder();
             // Example: COMMAND_SETUNIQUEREPORT with DEFAULTS gives "setuniquereport .noexec
             // .defaults", the same name CommandFactory matches when the settings reply comes back.
-            sb.Append(TempString.Substring(TempString.IndexOf("_") + 1).ToLower() + " " + ".noexec");
+            sb.Append(typeName.Substring(typeName.IndexOf("_") + 1).ToLower() + " " + ".noexec");
             if (CONFIG_TYPE.DEFAULTS == configType)
             {
                 sb.Append(" " + ".defaults");
